@@ -36,6 +36,7 @@ namespace Plugin.Extension.Tests
         [InlineData(LogEventLevel.Information, false, "INFO Paid")]
         [InlineData(LogEventLevel.Error, true, "ERROR Paid System.TimeoutException: no terminal")]
         [InlineData(LogEventLevel.Error, false, "ERROR Paid")]
+        [InlineData(LogEventLevel.Fatal, true, "ERROR Paid System.TimeoutException: no terminal")]
         [InlineData(LogEventLevel.Warning, true, "WARN Paid")]
         public void WritesByLevel(LogEventLevel level, bool withException, string expected)
         {

@@ -23,13 +23,13 @@ namespace Plugin.Extension.LogEventSinks
             // text.
             string message = logEvent.RenderMessage(_formatProvider);
 
-            // Exceptions are passed on only for Error; an exception attached to any other level is
-            // dropped and only the message is written.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // Exceptions are passed on only for Error and Fatal; an exception attached to any other
+            // level is dropped and only the message is written.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             }
