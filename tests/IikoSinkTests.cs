@@ -37,6 +37,7 @@ namespace Plugin.Extension.Tests
         [InlineData(LogEventLevel.Error, true, "ERROR Paid System.TimeoutException: no terminal")]
         [InlineData(LogEventLevel.Error, false, "ERROR Paid")]
         [InlineData(LogEventLevel.Fatal, true, "ERROR Paid System.TimeoutException: no terminal")]
+        [InlineData(LogEventLevel.Fatal, false, "ERROR Paid")]
         [InlineData(LogEventLevel.Warning, true, "WARN Paid")]
         public void WritesByLevel(LogEventLevel level, bool withException, string expected)
         {
